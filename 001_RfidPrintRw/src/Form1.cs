@@ -204,7 +204,7 @@ namespace RfidPrintRw
             textTemplate.SelectionStart = textTemplate.TextLength;
             
             //  開始ブロック
-            label3.Text = label3.Text.Replace("i", WRITE_BLOCK1.ToString());
+            label3.Text = label3.Text.Replace("Block i", "Block " + WRITE_BLOCK1.ToString());
             label4.Text = label4.Text.Replace("j", WRITE_BLOCK2.ToString());
 
             //  メッセージリソースにアクセスするResourceManagerを作成する
