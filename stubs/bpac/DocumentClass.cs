@@ -21,30 +21,12 @@ namespace bpac
     /// A label template in the stand-in's own plain text format: one text object a line,
     /// name=text.
     /// </summary>
-    public class DocumentClass
+    public class DocumentClass : ErrorCodeHolder
     {
         private const string MediaName = "RFID label 24mm x 50mm";
         private const int MediaId = 1;
 
         private List<LabelObject> objects;
-        private Error error;
-
-        public int ErrorCode
-        {
-            get { return (int)error; }
-        }
-
-        private bool Ok()
-        {
-            error = Error.None;
-            return true;
-        }
-
-        private bool Fail(Error e)
-        {
-            error = e;
-            return false;
-        }
 
         private bool IsOpen()
         {

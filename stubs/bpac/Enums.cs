@@ -43,23 +43,4 @@ namespace bpac
     {
         Bmp
     }
-
-    /// <summary>
-    /// The ErrorCode values of RfidClass and DocumentClass; 0 after a call that succeeded.
-    /// </summary>
-    internal enum Error
-    {
-        None,
-        NotOpen,
-        NoSuchDevice,
-        NoSuchAntenna,
-        NoSuchTag,
-        OutOfRange,
-        Locked,
-        BadData,
-        BadAction,
-        NoDocument,
-        NoSuchFile,
-        NoSuchObject
-    }
 }

@@ -30,7 +30,7 @@ namespace bpac
     /// One installed device. One tag lies at the printer side (the label in the printer) and two
     /// at the reader/writer side; each instance holds tags of its own.
     /// </summary>
-    public class RfidClass : Rfid
+    public class RfidClass : ErrorCodeHolder, Rfid
     {
         internal const string DeviceName = "Brother RL-700S";
         private const int UserBlocks = 28;
@@ -52,7 +52,6 @@ namespace bpac
         private Tag[] active = new Tag[0];
         private bool open;
         private UserDataFormat userDataFormat = UserDataFormat.Text;
-        private Error error;
         private ulong lastSerial;
 
         public RfidClass()
@@ -66,23 +65,6 @@ namespace bpac
             Tag tag = new Tag();
             tag.Uid = (0xE004010000000000UL + ++lastSerial).ToString("X16");
             return tag;
-        }
-
-        public int ErrorCode
-        {
-            get { return (int)error; }
-        }
-
-        private bool Ok()
-        {
-            error = Error.None;
-            return true;
-        }
-
-        private bool Fail(Error e)
-        {
-            error = e;
-            return false;
         }
 
         public object GetInstalledDevices()
