@@ -59,6 +59,30 @@ namespace RfidSamples.Tests
         }
 
         [Fact]
+        public void SelectPutsTheChosenTemplateInTheTemplateBox()
+        {
+            Enter("textTemplate", "other.lbx");
+            Field<OpenFileDialog>("openFileDialog1").FileName = Template;
+            using (Timer timer = new Timer())
+            {
+                // The file dialog is modal: the timer accepts it from within its message loop.
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    dialog.AcceptButton.PerformClick();
+                };
+                timer.Start();
+
+                Click("button_file_select_Click");
+            }
+
+            Assert.Equal(Template, Field<TextBox>("textTemplate").Text);
+        }
+
+        [Fact]
         public void ReplaceStringsThenPrintPrintsTheReplacedTexts()
         {
             Enter("textName", "Ann");

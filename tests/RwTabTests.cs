@@ -114,5 +114,14 @@ namespace RfidSamples.Tests
             Assert.Equal(new[] { "Buzzer sounds for 100 ms", "Buzzer sounds for 200 ms", "Buzzer sounds for 10 ms" },
                 Device.Split(new[] { System.Environment.NewLine }, System.StringSplitOptions.RemoveEmptyEntries));
         }
+
+        [Fact]
+        public void ExitClosesTheDeviceAndTheWindow()
+        {
+            Click("button_exit_Click");
+
+            Assert.Equal(0, (int)Field<bpac.RfidClass>("rfpt").GetStatus());
+            Assert.True(form.IsDisposed);
+        }
     }
 }
