@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using RfidPrintRw;
@@ -56,6 +57,27 @@ namespace RfidSamples.Tests
             typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(form, new object[] { null, EventArgs.Empty });
             return Log;
+        }
+
+        /// <summary>
+        /// Calls a handler that shows a modal dialog of type T, and hands the dialog to answer from
+        /// within its message loop; returns the log that the handler leaves.
+        /// </summary>
+        protected string ClickAndAnswer<T>(string handler, Action<T> answer) where T : Form
+        {
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f != form);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    answer(dialog);
+                };
+                timer.Start();
+                return Click(handler);
+            }
         }
 
         protected string Log

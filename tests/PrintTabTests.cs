@@ -1,5 +1,4 @@
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using RfidPrintRw;
 using Xunit;
@@ -63,21 +62,8 @@ namespace RfidSamples.Tests
         {
             Enter("textTemplate", "other.lbx");
             Field<OpenFileDialog>("openFileDialog1").FileName = Template;
-            using (Timer timer = new Timer())
-            {
-                // The file dialog is modal: the timer accepts it from within its message loop.
-                timer.Interval = 100;
-                timer.Tick += delegate
-                {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
-                    if (dialog == null) return;
-                    timer.Stop();
-                    dialog.AcceptButton.PerformClick();
-                };
-                timer.Start();
 
-                Click("button_file_select_Click");
-            }
+            ClickAndAnswer<Form>("button_file_select_Click", dialog => dialog.AcceptButton.PerformClick());
 
             Assert.Equal(Template, Field<TextBox>("textTemplate").Text);
         }
@@ -189,23 +175,12 @@ namespace RfidSamples.Tests
         public void PreviewTemplateShowsTheLabel()
         {
             bool shown = false;
-            string log;
-            using (Timer timer = new Timer())
-            {
-                // The dialog is modal: the timer closes it from within its message loop.
-                timer.Interval = 100;
-                timer.Tick += delegate
-                {
-                    FormPreview preview = Application.OpenForms.OfType<FormPreview>().FirstOrDefault();
-                    if (preview == null) return;
-                    timer.Stop();
-                    shown = preview.IsSuccessed && File.Exists(form.BmpFileName);
-                    preview.Close();
-                };
-                timer.Start();
 
-                log = Click("btn_preview_Click");
-            }
+            string log = ClickAndAnswer<FormPreview>("btn_preview_Click", preview =>
+            {
+                shown = preview.IsSuccessed && File.Exists(form.BmpFileName);
+                preview.Close();
+            });
 
             Assert.True(shown);
             Assert.DoesNotContain("Cannot display the preview.", log);
