@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using RfidPrintRw;
 using Xunit;
@@ -39,13 +41,28 @@ namespace RfidSamples.Tests
             Enter("textUserLockLen", "1");
             Check("rBtn_eas_on");
             Enter("textAfi", "5A");
+            Enter("textDsfid", "3C");
 
             string log = Click("button_SetPrint_Click");
 
             Assert.Contains("EAS : ON", log);
             Assert.Contains("AFI : 5A", log);
-            Assert.Contains("DSFID : 00", log);
+            Assert.Contains("DSFID : 3C", log);
             Assert.Contains("Printing succeeded.", log);
+        }
+
+        [Theory]
+        [InlineData("button_read_uid_Click")]
+        [InlineData("button_SetPrint_Click")]
+        public void NoTagAtThePrinterIsReported(string handler)
+        {
+            Enter("textWdata1", "");
+            Enter("textWdata2", "");
+            // The label in the printer carries no tag: the stand-in's active antenna holds none.
+            FieldInfo active = typeof(bpac.RfidClass).GetField("active", BindingFlags.NonPublic | BindingFlags.Instance);
+            active.SetValue(Field<bpac.RfidClass>("rfpt"), Array.CreateInstance(active.FieldType.GetElementType(), 0));
+
+            Assert.Contains("No tag found.", Click(handler));
         }
 
         [Fact]

@@ -1880,8 +1880,7 @@ namespace RfidPrintRw
                         AppendLog("MSG_ERR_INVALID_INPUT_DATA");
                         return;
                     }
-                    //":0"は固定値
-                    if (!rfpt.WriteTagData(null, MemoryBank.Dsfid, 0, 0))
+                    if (!rfpt.WriteTagData(null, MemoryBank.Dsfid, 0, DsfidSetting))
                     {
                         AppendLog("MSG_ERR_SET_DSFID");
                         AppendErrorLog(rfpt);
@@ -1923,6 +1922,11 @@ namespace RfidPrintRw
                     if (rfpt.ErrorCode != 0)
                     {
                         AppendErrorLog(rfpt);
+                        return;
+                    }
+                    if (sResult == null)
+                    {
+                        AppendLog("MSG_ERR_RW_TAG_NOT_FOUND");
                         return;
                     }
                     // Every UID returned is logged here, while step (6) logs only the first one.
@@ -2233,6 +2237,12 @@ namespace RfidPrintRw
             {
                 AppendLog("MSG_ERR_GET_UID_READ_RESULT");
                 AppendErrorLog(rfpt);
+                return;
+            }
+            // A null array with no error means no tag was found.
+            if (objStIDS == null)
+            {
+                AppendLog("MSG_ERR_RW_TAG_NOT_FOUND");
                 return;
             }
 
@@ -3168,8 +3178,10 @@ namespace RfidPrintRw
             //プレビューとしてBMPに変換する。
             if (!doc.Export(ExportType.Bmp, bmp_filename, 140))
             {
-                // The template is closed on both paths, so the preview never keeps it open.
+                // The template is closed and the temporary file deleted on both paths, so the
+                // preview never keeps either.
                 doc.Close();
+                File.Delete(bmp_filename);
                 return;
             }
 
