@@ -32,8 +32,13 @@ namespace ConsoleSampleCSharp
                 }
                 Console.WriteLine("Please Select Device");
                 // The number typed must be one of the indexes printed above, since it indexes the
-                // same array.
-                int deviceNo = int.Parse(Console.ReadLine());
+                // same array; any other input ends the program like a failed call.
+                int deviceNo;
+                if (!int.TryParse(Console.ReadLine(), out deviceNo) || deviceNo < 0 || deviceNo >= lstDevName.Length)
+                {
+                    Console.WriteLine("Invalid device number");
+                    goto Error;
+                }
                 deviceName = lstDevName[deviceNo].ToString();
             }
             else
@@ -63,8 +68,9 @@ namespace ConsoleSampleCSharp
 
             // タグを探す
             Console.WriteLine("==ReadTagId()==");
+            // A null array with no error means no tag was found, and there is none to write.
             object[] lstTags = (object[])rfid.ReadTagId();
-            if (rfid.ErrorCode == NOERROR)
+            if (rfid.ErrorCode == NOERROR && lstTags != null)
             {
                 Console.WriteLine("Succeed to ReadTagId()");
                 int index = 0;
