@@ -2263,7 +2263,7 @@ namespace RfidPrintRw
             // then Hex for the whole area, so it returns with rfpt left in Hex.
             rfpt.SetUserDataFormat(UserDataFormat.Text);
 
-            int iReadStart = 0;
+            int iReadStart = WRITE_BLOCK1 * 4;
             // The length is trimmed so the read stops at the end of the 112-byte area: starting at
             // byte 0 it reads all 112 bytes.
             String readText1 = (String)rfpt.ReadTagData(null, MemoryBank.Nameplate, iReadStart, USERDATA_LENGTH - iReadStart);
@@ -2298,7 +2298,7 @@ namespace RfidPrintRw
             stb.Append("UserData(TEXT)    =" + System.Environment.NewLine);
             // The block 0 line covers bytes 0 to 111 and the block 7 line bytes 28 to 111, so the
             // first line also contains the second.
-            stb.Append("block " + 0 + "  : " + readText1 + System.Environment.NewLine);
+            stb.Append("block " + WRITE_BLOCK1 + "  : " + readText1 + System.Environment.NewLine);
             stb.Append("block " + WRITE_BLOCK2 + "  : " + readText2);
             stb.Append(System.Environment.NewLine + System.Environment.NewLine);
             stb.Append("UserData(HEX)    = " + System.Environment.NewLine);
