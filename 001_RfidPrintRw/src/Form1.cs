@@ -2572,7 +2572,7 @@ namespace RfidPrintRw
             AppendTimeLog();
 
             //AFIをHEX型の文字列で表示
-            byte temp = (byte)rfpt.ReadTagData(null, MemoryBank.Afi, 0, 1);
+            byte afi = (byte)rfpt.ReadTagData(null, MemoryBank.Afi, 0, 1);
             if (rfpt.ErrorCode != 0)
             {
                 AppendLog("MSG_ERR_GET_AFI");
@@ -2582,7 +2582,7 @@ namespace RfidPrintRw
 
             // X2 gives two uppercase hex digits, so 10 prints as 0A, the same form the AFI box
             // accepts.
-            AppendValueLog("MSG_PRC_GET_AFI", temp.ToString("X2"));
+            AppendValueLog("MSG_PRC_GET_AFI", afi.ToString("X2"));
 
 
         }
@@ -2594,7 +2594,7 @@ namespace RfidPrintRw
         {
             AppendTimeLog();
 
-            byte temp = (byte)rfpt.ReadTagData(null, MemoryBank.Dsfid, 0, 1);
+            byte dsfid = (byte)rfpt.ReadTagData(null, MemoryBank.Dsfid, 0, 1);
             if (rfpt.ErrorCode != 0)
             {
                 AppendLog("MSG_ERR_GET_DSFID");
@@ -2602,7 +2602,7 @@ namespace RfidPrintRw
                 return;
             }
 
-            AppendValueLog("MSG_PRC_GET_DSFID", temp.ToString("X2"));
+            AppendValueLog("MSG_PRC_GET_DSFID", dsfid.ToString("X2"));
         }
 
         //-----------------------------------------------------------
@@ -3043,7 +3043,7 @@ namespace RfidPrintRw
 
             // The value stays boxed. The comparison uses (byte)1 because a boxed byte never Equals
             // the int 1.
-            object setvalue = rfpt.ReadTagData(strUID, MemoryBank.Lock, 0, 1);
+            object easvalue = rfpt.ReadTagData(strUID, MemoryBank.Lock, 0, 1);
             if (rfpt.ErrorCode != 0)
             {
                 AppendLog("MSG_ERR_RW_FAILED_EASALARM");
@@ -3052,7 +3052,7 @@ namespace RfidPrintRw
             }
 
             //EASの値によって二つの状態に出力
-            if (setvalue.Equals((byte)1))
+            if (easvalue.Equals((byte)1))
             {
                 AppendLog("MSG_RET_RW_EASALARM_RESPONSE");
             }
