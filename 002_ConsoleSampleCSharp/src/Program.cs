@@ -149,13 +149,13 @@ namespace ConsoleSampleCSharp
             {
                 ret++;
 
-                int iChar = Convert.ToInt32( str.Substring(index, 1)[0] );
+                int iChar = str[index];
                 if (iChar < 0 || iChar > 0xFF)
                 {
                     ret++;
                 }
             }
-            return ret++;
+            return ret;
         }
     }
 
