@@ -207,8 +207,7 @@ namespace RfidSamples.Tests
         [Fact]
         public void PreviewOfABitmapThatCannotBeShownIsNotSuccessful()
         {
-            typeof(Form1).GetField("bmp_filename", System.Reflection.BindingFlags.NonPublic
-                | System.Reflection.BindingFlags.Instance).SetValue(form, Template);
+            typeof(Form1).GetField("bmp_filename", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Template);
             FormPreview preview = new FormPreview();
             preview.form1 = form;
 
